@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ZalriLinControl;
+using static JALBETIX.CALMEZA81.ZalriLinControl;
 
 namespace JALBETIX.CALMEZA81
 {
