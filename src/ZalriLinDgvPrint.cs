@@ -57,15 +57,25 @@ namespace JALBETIX.CALMEZA81
                         totalWidth += column.Width;
                     }
                 }
-                Rectangle area = e.MarginBounds;
-                // 按页面宽度缩放各列宽度
-                float scale = (float)area.Width / Math.Max(totalWidth, 1);
-                Font font = dgv.Font;
+                // 以磅为单位画：Mono打印时按1/100英寸画的文字与线条比例不一致
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                RectangleF area = new RectangleF(e.MarginBounds.X * 0.72F, e.MarginBounds.Y * 0.72F,
+                    e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
+                // 按页面宽度缩放各列宽度，字体缩小到每列标题都放得下
+                float scale = area.Width / Math.Max(totalWidth, 1);
+                float fit = 1F;
+                foreach (DataGridViewColumn column in columns)
+                {
+                    float textWidth = e.Graphics.MeasureString(column.HeaderText, dgv.Font).Width;
+                    fit = Math.Min(fit, (column.Width * scale - 2) / Math.Max(textWidth, 1));
+                }
+                Font font = new Font(dgv.Font.FontFamily, dgv.Font.SizeInPoints * fit);
                 float rowHeight = font.GetHeight(e.Graphics) + 6;
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Center;
                 sf.LineAlignment = StringAlignment.Center;
                 sf.Trimming = StringTrimming.EllipsisCharacter;
+                sf.FormatFlags = StringFormatFlags.NoWrap;
 
                 float y = area.Top;
                 DrawRow(e.Graphics, columns, scale, area.Left, y, rowHeight, font, sf, null);
