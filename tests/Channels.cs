@@ -26,6 +26,8 @@ namespace JALBETIX.CALMEZA81.Tests
                 dgv.EditingControl.Text = text;
             object[] args = { new Message(), Keys.Return };
             typeof(ChannelForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cf, args);
+            // The grid paints the new values before the next key, as it does for a user.
+            Application.DoEvents();
         }
 
         public static string Text(ChannelForm cf, int row, string column)

@@ -119,7 +119,8 @@ namespace JALBETIX.CALMEZA81.Tests
                 Match = f => f.GetType().Name == "DialogForm",
                 Act = f =>
                 {
-                    Controls(f).OfType<ComboBox>().First().Text = path;
+                    Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox)
+                        && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                     Click(f, f.Text == "Open" ? "Open" : "Save");
                 }
             };
@@ -167,7 +168,7 @@ namespace JALBETIX.CALMEZA81.Tests
             return (T)Field(owner, name);
         }
 
-        public static void Click(object owner, string itemName)
+        public static void Press(object owner, string itemName)
         {
             ((ToolStripItem)Field(owner, itemName)).PerformClick();
         }
