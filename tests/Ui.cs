@@ -28,33 +28,49 @@ namespace JALBETIX.CALMEZA81.Tests
         static Queue<Answer> answers = new Queue<Answer>();
         static System.Windows.Forms.Timer timer;
         static bool pending;
+        static Control invoker;
 
         public static void Run(Action body)
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            // Mono's WinForms posts a BackgroundWorker's completion to the first UI thread, so all
+            // tests share one UI thread with its message loop.
+            if (invoker == null)
             {
-                try
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
                 {
-                    Messages.Clear();
-                    answers.Clear();
+                    invoker = new Control();
+                    invoker.CreateControl();
                     timer = new System.Windows.Forms.Timer();
                     timer.Interval = 100;
                     timer.Tick += Tick;
                     timer.Start();
-                    body();
-                }
+                    ready.Set();
+                    // Application.Exit ends a loop; the next test gets a new one.
+                    while (true) { Application.Run(); }
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            invoker.BeginInvoke((MethodInvoker)delegate
+            {
+                Messages.Clear();
+                answers.Clear();
+                pending = false;
+                try { body(); }
                 catch (Exception ex) { error = ex; }
                 try
                 {
-                    timer.Stop();
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) { form.Dispose(); }
                 }
                 catch (Exception ex) { error = error ?? ex; }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the UI steps did not end");
+            Assert.True(done.WaitOne(TimeSpan.FromMinutes(2)), "the UI steps did not end");
             if (error != null) { ExceptionDispatchInfo.Capture(error).Throw(); }
         }
 
