@@ -108,7 +108,7 @@ namespace JALBETIX.CALMEZA81.Tests
                     Assert.True(File.Exists(saved), saved);
                     Assert.True(ZalriLinDataLib.saveflg);
                     // Save As writes to the chosen path, after asking to create it.
-                    Ui.Expect(Ui.File(path), Ui.Message("OK"));
+                    Ui.Expect(Ui.FileDialog(path), Ui.Message("OK"));
                     Ui.Press(mf, "SaveAsMenuItem");
                     Ui.AllAnswered();
                     byte[] file = File.ReadAllBytes(path);
@@ -122,7 +122,7 @@ namespace JALBETIX.CALMEZA81.Tests
 
                     Ui.Press(mf, "NewMenuItem");
                     Assert.Equal(0M, ZalriLinDataLib.frequency[0, 0]);
-                    Ui.Expect(Ui.File(path));
+                    Ui.Expect(Ui.FileDialog(path));
                     Ui.Press(mf, "OpenBtn");
                     Ui.AllAnswered();
                     Assert.Single(Ui.Messages);
@@ -151,12 +151,12 @@ namespace JALBETIX.CALMEZA81.Tests
                 {
                     MainForm mf = Ui.Start();
                     Channels.Type(Channels.Form(mf), 0, "RXFrequencyDgvC", "435.125");
-                    Ui.Expect(Ui.File(path), Ui.Message("OK"));
+                    Ui.Expect(Ui.FileDialog(path), Ui.Message("OK"));
                     Ui.Press(mf, "SaveAsMenuItem");
                     byte[] file = File.ReadAllBytes(path);
                     file[30]++;
                     File.WriteAllBytes(path, file);
-                    Ui.Expect(Ui.File(path), Ui.Message("OK"));
+                    Ui.Expect(Ui.FileDialog(path), Ui.Message("OK"));
                     Ui.Press(mf, "OpenMenuItem");
                     Ui.AllAnswered();
                     Assert.Equal(ZalriLinUITextLib.uiTextArry[12][1], Ui.Messages.Last());

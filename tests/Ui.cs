@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -36,6 +37,9 @@ namespace JALBETIX.CALMEZA81.Tests
             // tests share one UI thread with its message loop.
             if (invoker == null)
             {
+                // Mono's file dialogs reopen the folder they last used, which an earlier run may
+                // have removed; they then open on a warning. Forget it, as on a new machine.
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
                 {
@@ -105,8 +109,8 @@ namespace JALBETIX.CALMEZA81.Tests
         {
             if (pending || answers.Count == 0) { return; }
             Answer answer = answers.Peek();
-            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && answer.Match(f));
-            if (form == null) { return; }
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+            if (form == null || !answer.Match(form)) { return; }
             answers.Dequeue();
             if (form.GetType().Name == "MessageBoxForm")
             {
@@ -128,7 +132,7 @@ namespace JALBETIX.CALMEZA81.Tests
         }
 
         /// <summary>An open or save file dialog, answered with that path.</summary>
-        public static Answer File(string path)
+        public static Answer FileDialog(string path)
         {
             return new Answer
             {
