@@ -19,7 +19,6 @@ namespace JALBETIX.CALMEZA81
             PrintDocument pd = CreateDocument(dgv);
             PrintDialog dlg = new PrintDialog();
             dlg.Document = pd;
-            dlg.UseEXDialog = true;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 pd.Print();
@@ -42,7 +41,6 @@ namespace JALBETIX.CALMEZA81
         private static PrintDocument CreateDocument(DataGridView dgv)
         {
             PrintDocument pd = new PrintDocument();
-            pd.DocumentName = dgv.FindForm() == null ? dgv.Name : dgv.FindForm().Text;
             int rowIndex = 0;
             pd.BeginPrint += delegate { rowIndex = 0; };
             pd.PrintPage += delegate(object sender, PrintPageEventArgs e)
