@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -164,7 +165,9 @@ namespace JALBETIX.CALMEZA81.Tests
                 }));
                 Ui.Press(mf, "AboutMenuItem");
                 Ui.AllAnswered();
-                Assert.Equal(ZalriLinUITextLib.uiTextArry[0][0] + "  " + Application.ProductVersion, text);
+                string version = ((AssemblyInformationalVersionAttribute)typeof(MainForm).Assembly
+                    .GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false)[0]).InformationalVersion;
+                Assert.Equal(ZalriLinUITextLib.uiTextArry[0][0] + "  " + version, text);
             });
         }
 
