@@ -214,6 +214,7 @@ namespace JALBETIX.CALMEZA81
             this.Name = "ChannelForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "信道信息";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ChannelForm_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.ChannelDgv)).EndInit();
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -249,6 +249,11 @@ namespace JALBETIX.CALMEZA81
             this.ActiveControl = CloseBtn;
         }
 
+        private void ChannelForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            ChannelFormLeve();
+        }
+
         private void CloseBtn_Click(object sender, EventArgs e)
         {
             Close();

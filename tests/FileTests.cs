@@ -142,6 +142,33 @@ namespace JALBETIX.CALMEZA81.Tests
         }
 
         [Fact]
+        public void SaveKeepsADropDownChoiceStillInEdit()
+        {
+            string saved = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainForm mf = Ui.Start();
+                    ChannelForm cf = Channels.Form(mf);
+                    Channels.Type(cf, 0, "RXFrequencyDgvC", "450");
+                    Assert.Equal(1, ZalriLinDataLib.scanAdd[0]);
+                    cf.ChannelDgv.CurrentCell = cf.ChannelDgv["ScanAddDgvC", 0];
+                    cf.ChannelDgv.BeginEdit(true);
+                    ((ComboBox)cf.ChannelDgv.EditingControl).SelectedItem = ZalriLinUITextLib.uiTextArry[3][20];
+                    Ui.Press(mf, "SaveMenuItem");
+                    saved = Path.Combine(Application.StartupPath, "Data Files", mf.Text.Substring(0, mf.Text.IndexOf(" - ")) + ".JALBETIX");
+                    Assert.Equal(0, File.ReadAllBytes(saved)[22 + 5 + 12]);
+                    Assert.Equal(ZalriLinUITextLib.uiTextArry[3][20], Channels.Text(Channels.Form(mf), 0, "ScanAddDgvC"));
+                });
+            }
+            finally
+            {
+                if (saved != null) { File.Delete(saved); }
+            }
+        }
+
+        [Fact]
         public void OpeningAFileWithABadChecksumShowsTheDataErrorAndStartsANewFile()
         {
             string path = Path.Combine(Path.GetTempPath(), "jalbetix-test-" + Guid.NewGuid().ToString("N") + ".JALBETIX");
