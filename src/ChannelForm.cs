@@ -217,11 +217,15 @@ namespace JALBETIX.CALMEZA81
                     }
                     //窄宽设置，缺省 宽带、0
                     j = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns["BandwidthDgvC"]);
-                    // Bandwidth is not range checked. An index outside the item list throws, and
-                    // the catch below ends the load for the remaining rows and shows the error
-                    // message.
                     if (j > 0)
+                    {
+                        if (ZalriLinDataLib.bandWidth[i] > 1)
+                        {
+                            ZalriLinDataLib.bandWidth[i] = 0;
+                            flg = true;
+                        }
                         ChannelDgv.Rows[i].Cells[j].Value = BandwidthDgvC.Items[ZalriLinDataLib.bandWidth[i]];
+                    }
                     //拍频偏移，缺省 关闭、0
                     j = ChannelDgv.Columns.IndexOf(ChannelDgv.Columns["BeatShiftDgvC"]);
                     if (j > 0)

@@ -251,6 +251,9 @@ namespace JALBETIX.CALMEZA81
             byte[] mb = new byte[17];
             string sModel = "";
             string sBand = "";
+            // The model and band in use, put back when the file's trailer does not parse.
+            string oldModel = ZalriLinDataLib.model;
+            string oldBand = ZalriLinDataLib.band;
 
             OpenFileDialog op = new OpenFileDialog();
             op.FileName = filePath;
@@ -291,6 +294,7 @@ namespace JALBETIX.CALMEZA81
                     }
                     fs.Read(mb, 0, 17);
                     fs.Close();
+                    ZalriLinDataLib.saveflg = true;
                     if (DataFrameError)
                     {
                         MessageBox.Show(this, strDataErrorMsg); //“指定文件未找到！未保存的信息恢复为新建文件。”
@@ -330,7 +334,7 @@ namespace JALBETIX.CALMEZA81
                             // Characters 0 to 2 and 4 to 6 of the band become the limits. For
                             // example, a band beginning "400-470" gives 400 and 470. A shorter or
                             // non-numeric band throws here after band and model have already been
-                            // set.
+                            // set; the catch puts the old ones back and starts a new file.
                             ZalriLinDataLib.minFrequency = decimal.Parse(ZalriLinDataLib.band.Substring(0, 3));
                             ZalriLinDataLib.maxFrequency = decimal.Parse(ZalriLinDataLib.band.Substring(4, 3));
                             ZalriLinDataLib.ChannelFormDataLoad();
@@ -339,9 +343,13 @@ namespace JALBETIX.CALMEZA81
                         {
                             MessageBox.Show(this, strDataErrorMsg); 
                             //“指定文件未找到！未保存的信息恢复为新建文件。”
+                            ZalriLinDataLib.model = oldModel;
+                            ZalriLinDataLib.band = oldBand;
+                            NewFile();
+                            return;
                         }
-                        // This runs even when parsing failed above, so the file still becomes
-                        // current and its name is shown.
+                        // This runs only when the trailer parsed, so the file becomes current and
+                        // its name is shown.
                         filePath = op.FileName;  // 改变文件名。                    
                         RenovateHeaders();       // 刷新标题栏信息
                         ModelsStatusLabel.Text = ZalriLinDataLib.model;
@@ -403,17 +411,18 @@ namespace JALBETIX.CALMEZA81
             {
                 try
                 {
-                    // A failed record write stops the loop, and the records after it are not
-                    // written.
+                    // A failed record write ends the save: the records after it and the trailer
+                    // are not written, and the data stays marked unsaved.
                     fs.Write(ZalriLinDataLib.RWCache[i], 0, 22);
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(this, ex.Message);
-                    break;
+                    fs.Close();
+                    return;
                 }
             }
-            fs.Write(mb, 0, 16);
+            fs.Write(mb, 0, 17);
             fs.Close();
             // true means there are no unsaved changes. The New and Open handlers skip the save
             // prompt while it is set.
@@ -503,13 +512,13 @@ namespace JALBETIX.CALMEZA81
                 {
                     case DialogResult.Yes:
                         SaveFile();
-                        // The old data is saved before the new file replaces it.
+                        // The old data is saved before the new file replaces it. OpenFile marks
+                        // the data saved only once a file has been read, so a cancelled dialog
+                        // keeps the edits marked unsaved.
                         OpenFile();
-                        ZalriLinDataLib.saveflg = true;
                         break;
                     case DialogResult.No:
                         OpenFile();
-                        ZalriLinDataLib.saveflg = true;
                         break;
                     case DialogResult.Cancel:
                         break;
@@ -819,6 +828,7 @@ namespace JALBETIX.CALMEZA81
                     Properties.Settings.Default.Port = ZalriLinDataLib.portName;
                     Properties.Settings.Default.Save();
                 }
+                Key.Close();
             }
         }
 

@@ -222,6 +222,7 @@ namespace JALBETIX.CALMEZA81
             // once.
             this.SuspendLayout();
             InitUItxt();
+            this.ResumeLayout(false);
             this.PerformLayout();
         }
         /// <summary>

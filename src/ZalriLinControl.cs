@@ -108,12 +108,16 @@ namespace JALBETIX.CALMEZA81
                     tempValue = this.Minimum;
                 }
                 // Rounds to the nearest multiple of Increment, half rounding up, e.g. Increment
-                // 2.5 and 6: remainder 1.0 < 1.25, so 5.0; 6.5: remainder 1.5, so 7.5. The result
-                // can exceed Maximum if Maximum is not a multiple.
+                // 2.5 and 6: remainder 1.0 < 1.25, so 5.0; 6.5: remainder 1.5, so 7.5. A result
+                // past a bound that is not a multiple moves one Increment back inside it.
                 if (tempValue % this.Increment < (this.Increment / 2))
                     tempValue -= tempValue % this.Increment;
                 else
                     tempValue += (this.Increment - tempValue % this.Increment);
+                if (tempValue > this.Maximum)
+                    tempValue -= this.Increment;
+                else if (tempValue < this.Minimum)
+                    tempValue += this.Increment;
                 this.Value = tempValue;
                 base.OnValidating(e);
             }
@@ -133,7 +137,7 @@ namespace JALBETIX.CALMEZA81
                 // key returns true and is treated as handled, so it is dropped.
                 if ((WParam > 47 && WParam < 58) || WParam == '.'
                     || (WParam > 34 && WParam < 41) || WParam == (int)Keys.Back)
-                    return base.ProcessKeyPreview(ref m);
+                    return base.ProcessKeyEventArgs(ref m);
                 return true;
             }
         }
@@ -152,7 +156,7 @@ namespace JALBETIX.CALMEZA81
                 // With Shift held only A-F pass on; all other shifted keys are swallowed.
                 if (Control.ModifierKeys == Keys.Shift)
                 {
-                    return WParam < (int)Keys.A || WParam > (int)Keys.F || base.ProcessKeyPreview(ref m);
+                    return WParam < (int)Keys.A || WParam > (int)Keys.F || base.ProcessKeyEventArgs(ref m);
                 }
                 else if ((WParam > 47 && WParam < 58) || WParam == (int)Keys.Back || (WParam > 34 && WParam < 41)
                          || (WParam >= 'a' && WParam <= 'f')
@@ -162,7 +166,7 @@ namespace JALBETIX.CALMEZA81
                     // upper-case hex.
                     if (WParam >= 'a' && WParam <= 'f')
                         m.WParam = (IntPtr)(WParam - 32);
-                    return base.ProcessKeyPreview(ref m);
+                    return base.ProcessKeyEventArgs(ref m);
                 }
                 return true;
             }
@@ -206,7 +210,7 @@ namespace JALBETIX.CALMEZA81
                 {
                     if (WParam == '#' || WParam == '*'
                         || (WParam >= (int)Keys.A && WParam <= (int)Keys.D))
-                        return base.ProcessKeyPreview(ref m);
+                        return base.ProcessKeyEventArgs(ref m);
                     return true;
                 }
                 else if ((WParam > 47 && WParam < 58) || WParam == '*' || WParam == (int)Keys.Back
@@ -216,7 +220,7 @@ namespace JALBETIX.CALMEZA81
                     // Lower-case a-d is shifted to upper case, as in the hex box.
                     if (WParam >= 'a' && WParam <= 'd')
                         m.WParam = (IntPtr)(WParam - 32);
-                    return base.ProcessKeyPreview(ref m);
+                    return base.ProcessKeyEventArgs(ref m);
                 }
                 return true;
             }

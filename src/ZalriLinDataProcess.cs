@@ -227,6 +227,7 @@ namespace JALBETIX.CALMEZA81
             else
             {
                 ZalriLinDataLib.frequency[0, NO - 1] = 0;
+                ZalriLinDataLib.frequency[1, NO - 1] = 0;
             }
         }
 

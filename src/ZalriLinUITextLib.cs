@@ -22,7 +22,7 @@ namespace JALBETIX.CALMEZA81
             string txtCache = "";
             int[] address = {};
             int i, j;
-            StreamReader readStr;
+            StreamReader readStr = null;
             bool boolResult;
             //清空之前的文本
             try
@@ -37,8 +37,7 @@ namespace JALBETIX.CALMEZA81
                     if (!String.IsNullOrEmpty(txtCache))
                     {
                         address = AddressScreen(txtCache);
-                        // Each slot may be filled only once; a repeated key fails the whole load
-                        // and leaves the reader open.
+                        // Each slot may be filled only once; a repeated key fails the whole load.
                         if (String.IsNullOrEmpty(uiTextArry[address[0]][address[1]]))
                             uiTextArry[address[0]][address[1]] = TxtScreen(txtCache);
                         else
@@ -53,6 +52,10 @@ namespace JALBETIX.CALMEZA81
             catch
             {
                 boolResult = false;
+            }
+            finally
+            {
+                if (readStr != null) readStr.Close();
             }
             return boolResult;
         }

@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +47,18 @@ namespace JALBETIX.CALMEZA81.Tests
                 Assert.True(cf.ChannelDgv["TXFrequencyDgvC", 0].ReadOnly);
                 Assert.Equal("", Channels.Text(cf, 0, "DecodeDgvC"));
             });
+        }
+
+        [Fact]
+        public void NumericUpDownRoundsToItsStepInsideItsBounds()
+        {
+            ZalriLinControl.ZalriLinNumericUpDown box = new ZalriLinControl.ZalriLinNumericUpDown { Minimum = 1, Maximum = 11, Increment = 3 };
+            MethodInfo validate = typeof(ZalriLinControl.ZalriLinNumericUpDown).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+            // 11 rounds up to 12 and 1 down to 0; a value outside 1..11 would make Value throw.
+            box.Text = "11";
+            validate.Invoke(box, new object[] { new CancelEventArgs() });
+            box.Text = "1";
+            validate.Invoke(box, new object[] { new CancelEventArgs() });
         }
 
         [Fact]
@@ -113,11 +127,11 @@ namespace JALBETIX.CALMEZA81.Tests
                     Ui.AllAnswered();
                     byte[] file = File.ReadAllBytes(path);
                     Assert.Equal(file, File.ReadAllBytes(saved));
-                    Assert.Equal(2216, file.Length);
+                    Assert.Equal(2217, file.Length);
                     Assert.Equal(new byte[] { 0x06, 0x57, 0x00, 0x00, 0x10, 5, 0 }, file.Take(7));
                     // Channel 1: receive 435.125 and transmit 440.1 in BCD, low pair first.
                     Assert.Equal(new byte[] { 0x06, 0x57, 0x00, 0x10, 0x10, 0x00, 0x25, 0x51, 0x43, 0x00, 0x00, 0x01, 0x44 }, file.Skip(22).Take(13));
-                    Assert.Equal("BF8100400-470(U)", new string(file.Skip(2200).Select(b => (char)b).ToArray()));
+                    Assert.Equal("BF8100400-470(U)\u00ff", new string(file.Skip(2200).Select(b => (char)b).ToArray()));
                     Assert.Equal(Path.GetFileNameWithoutExtension(path) + " - " + ZalriLinUITextLib.uiTextArry[0][0], mf.Text);
 
                     Ui.Press(mf, "NewMenuItem");
@@ -132,6 +146,14 @@ namespace JALBETIX.CALMEZA81.Tests
                     Assert.Equal("D023N", Channels.Text(Channels.Form(mf), 0, "EncodeDgvC"));
                     Assert.Equal(400M, ZalriLinDataLib.minFrequency);
                     Assert.Equal("400-470(U)", Ui.Get<ToolStripStatusLabel>(mf, "BandsStatusLabel").Text);
+
+                    // No to saving, then Cancel in the file dialog, keeps the edit unsaved.
+                    Channels.Type(Channels.Form(mf), 2, "RXFrequencyDgvC", "450");
+                    Ui.Expect(Ui.Message("No"), Ui.Dialog<Form>(f => f.GetType().Name == "DialogForm", f => Ui.Click(f, "Cancel")));
+                    Ui.Press(mf, "OpenMenuItem");
+                    Ui.AllAnswered();
+                    Assert.False(ZalriLinDataLib.saveflg);
+                    Assert.Equal(450M, ZalriLinDataLib.frequency[0, 2]);
                 });
             }
             finally

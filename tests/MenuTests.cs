@@ -17,15 +17,20 @@ namespace JALBETIX.CALMEZA81.Tests
             Ui.Run(() =>
             {
                 MainForm mf = Ui.Start();
+                int gap = -1;
                 Ui.Expect(
                     Ui.Dialog<SelectModelForm>(f => true, f =>
                     {
+                        // A wider dialog lays out again: the docked table takes the new width.
+                        f.ClientSize = new System.Drawing.Size(f.ClientSize.Width + 100, f.ClientSize.Height);
+                        gap = f.ClientSize.Width - Ui.Get<TableLayoutPanel>(f, "SltMFLayoutPanel").Width;
                         Ui.Get<ComboBox>(f, "Band").Text = "136-174(V)";
                         Ui.Click(f, ZalriLinUITextLib.uiTextArry[11][3].Replace("&", ""));
                     }),
                     Ui.Message("Yes"));
                 Ui.Press(mf, "SelectModelMenuItem");
                 Ui.AllAnswered();
+                Assert.Equal(0, gap);
                 Assert.Equal(ZalriLinUITextLib.uiTextArry[12][0], Ui.Messages.Single());
                 Assert.Equal("136-174(V)", ZalriLinDataLib.band);
                 Assert.Equal(136M, ZalriLinDataLib.minFrequency);
