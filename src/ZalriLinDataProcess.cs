@@ -21,10 +21,10 @@ namespace JALBETIX.CALMEZA81
         int HexL = 0;
         int HexH =0;
         int i = 0;
-        // Flag is one shared template. CopyTo gives each block its own copy, so patching bytes 2
+        // Header is one shared template. CopyTo gives each block its own copy, so patching bytes 2
         // and 3 on the next pass leaves earlier blocks unchanged.
-        byte[] Flag = new byte[] { 0x06, 0x57, 0x00, 0x00, 0x10 };
-        byte[] Edit = new byte[] { 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255 };
+        byte[] Header = new byte[] { 0x06, 0x57, 0x00, 0x00, 0x10 };
+        byte[] Blank = new byte[] { 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255 };
         for (i = 0; i < 100; i++)
         { 
             HexL = i % 16;
@@ -34,14 +34,14 @@ namespace JALBETIX.CALMEZA81
             }
             // Bytes 2 and 3 hold i*16 as high and low byte. For example, i=20 gives 0x01,0x40,
             // which is 0x0140 = 320.
-            Flag.SetValue((byte)HexH, 2);
-            Flag.SetValue((byte)(HexL * 16), 3);
+            Header.SetValue((byte)HexH, 2);
+            Header.SetValue((byte)(HexL * 16), 3);
             ZalriLinDataLib.RWCache[i] = new byte[22];
-            Flag.CopyTo(ZalriLinDataLib.RWCache[i], 0);
+            Header.CopyTo(ZalriLinDataLib.RWCache[i], 0);
             if (i==0)
             {
                 // Fill with 0xFF first so every data byte except squelch and VOX reads as 0xFF.
-                Edit.CopyTo(ZalriLinDataLib.RWCache[0], 5);
+                Blank.CopyTo(ZalriLinDataLib.RWCache[0], 5);
                 ZalriLinDataLib.RWCache[0].SetValue((byte)ZalriLinDataLib.squelchLevel, 5);
                 ZalriLinDataLib.RWCache[0].SetValue((byte)ZalriLinDataLib.voxLevel, 6);
             }
@@ -55,34 +55,33 @@ namespace JALBETIX.CALMEZA81
         }
 
         /// <summary>
-        /// A zero transmit frequency marks an empty channel. Its 16 bytes all stay 0xFF, and tones
+        /// A zero receive frequency marks an empty channel. Its 16 bytes all stay 0xFF, and tones
         /// and flags are not written.
         /// </summary>
         byte[] ChannelToBCD(int address)
         {
-            int AdressNO = address-1;
+            int ChannelNO = address-1;
             byte[] BCDTemp = new byte[] { 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255 };
-            if (ZalriLinDataLib.frequency[0,AdressNO]!=0)
+            if (ZalriLinDataLib.frequency[0,ChannelNO]!=0)
             {
-                FrequencyToBCD(AdressNO).CopyTo(BCDTemp, 0);
-                SubAudioToBCD(AdressNO).CopyTo(BCDTemp, 8);
-                BCDTemp.SetValue((byte)ZalriLinDataLib.scanAdd[AdressNO], 12);
-                BCDTemp.SetValue((byte)ZalriLinDataLib.BCL[AdressNO], 13);
-                BCDTemp.SetValue((byte)ZalriLinDataLib.bandWidth[AdressNO], 14);
-                BCDTemp.SetValue((byte)ZalriLinDataLib.beatShift[AdressNO], 15);
+                FrequencyToBCD(ChannelNO).CopyTo(BCDTemp, 0);
+                SubAudioToBCD(ChannelNO).CopyTo(BCDTemp, 8);
+                BCDTemp.SetValue((byte)ZalriLinDataLib.scanAdd[ChannelNO], 12);
+                BCDTemp.SetValue((byte)ZalriLinDataLib.BCL[ChannelNO], 13);
+                BCDTemp.SetValue((byte)ZalriLinDataLib.bandWidth[ChannelNO], 14);
+                BCDTemp.SetValue((byte)ZalriLinDataLib.beatShift[ChannelNO], 15);
             }
             return BCDTemp;
         }
         /// <summary>
-        /// Packs transmit into bytes 0..3 and receive into 4..7 as packed BCD, lowest digit pair
+        /// Packs receive into bytes 0..3 and transmit into 4..7 as packed BCD, lowest digit pair
         /// first. A zero frequency gives 0xFF bytes.
         /// </summary>
         byte[] FrequencyToBCD(int address)
         { 
         byte[] BCD =new byte[] { 255, 255, 255, 255 };
 
-        byte[] BCDTemp = new byte[8];
-        byte[] BCDResult = BCDTemp;
+        byte[] BCDResult = new byte[8];
         if (ZalriLinDataLib.frequency[0, address] == 0)
         {
             BCD.CopyTo(BCDResult, 0);
@@ -91,12 +90,11 @@ namespace JALBETIX.CALMEZA81
         {
             // 145.525 becomes 14552500. The pairs "14","55","25","00" are read as hex and stored
             // as 0x00,0x25,0x55,0x14. Digits past the fifth decimal are truncated.
-            int VFOAIntB = (int)(ZalriLinDataLib.frequency[0, address] * 100000);
-            string VFOAStrB = VFOAIntB.ToString();
+            string RXDigits = ((int)(ZalriLinDataLib.frequency[0, address] * 100000)).ToString();
             int f;
-            for (f = 0; f < VFOAStrB.Length / 2; f++)
+            for (f = 0; f < RXDigits.Length / 2; f++)
             {
-                BCDResult.SetValue(byte.Parse(VFOAStrB.Substring(f * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 3 - f);
+                BCDResult.SetValue(byte.Parse(RXDigits.Substring(f * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 3 - f);
             }
         }
         if (ZalriLinDataLib.frequency[1, address] == 0)
@@ -105,52 +103,52 @@ namespace JALBETIX.CALMEZA81
         }
         else
         {
-            string VFOBStrB = ((int)(ZalriLinDataLib.frequency[1, address] * 100000)).ToString();
+            string TXDigits = ((int)(ZalriLinDataLib.frequency[1, address] * 100000)).ToString();
             int f;
-            for (f = 0; f < VFOBStrB.Length / 2; f++)
+            for (f = 0; f < TXDigits.Length / 2; f++)
             {
-                BCDResult.SetValue(byte.Parse(VFOBStrB.Substring(f * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 7 - f);
+                BCDResult.SetValue(byte.Parse(TXDigits.Substring(f * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 7 - f);
             }
         }
         return BCDResult;
         }
 
         /// <summary>
-        /// Bytes 0..1 hold the transmit tone and bytes 2..3 the receive tone, low byte first. Empty
+        /// Bytes 0..1 hold the receive tone and bytes 2..3 the transmit tone, low byte first. Empty
         /// or "None" leaves 0xFF.
         /// </summary>
         byte[] SubAudioToBCD(int address)
         { 
         byte[] BCD = new byte[] {255,255,255,255};
-        if (!string.IsNullOrEmpty(ZalriLinDataLib.subAudio[0,address])&&ZalriLinDataLib.subAudio[0,address]!="None")
+        if (!string.IsNullOrEmpty(ZalriLinDataLib.subAudio[(int)SubAudioSets.RxSubAudio, address])&&ZalriLinDataLib.subAudio[(int)SubAudioSets.RxSubAudio, address]!="None")
         {
-            string TX = ZalriLinDataLib.subAudio[0,address].ToUpper();
+            string RX = ZalriLinDataLib.subAudio[(int)SubAudioSets.RxSubAudio, address].ToUpper();
             // A code such as "D023N" gives 0x23,0x80. The 0x8 high nibble marks it as a digital
             // code when read back.
-            if (TX.EndsWith("N"))
+            if (RX.EndsWith("N"))
             {
-                BCD.SetValue(byte.Parse(TX.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 0);
-                BCD.SetValue(byte.Parse("8" + TX.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
+                BCD.SetValue(byte.Parse(RX.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 0);
+                BCD.SetValue(byte.Parse("8" + RX.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
             }
             else
             {
                 // An analog tone such as "88.5" gives 0x85,0x08. "123.0" gives 0x30,0x12.
-                BCD.SetValue( byte.Parse(TX.Substring(TX.Length - 3, 1) + TX.Substring(TX.Length - 1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 0);
-                BCD.SetValue( byte.Parse("0" + TX.Substring(0, TX.Length - 3), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
+                BCD.SetValue( byte.Parse(RX.Substring(RX.Length - 3, 1) + RX.Substring(RX.Length - 1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 0);
+                BCD.SetValue( byte.Parse("0" + RX.Substring(0, RX.Length - 3), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
             }
         }
-       if (!string.IsNullOrEmpty(ZalriLinDataLib.subAudio[1,address])&&ZalriLinDataLib.subAudio[1,address]!="None")
+       if (!string.IsNullOrEmpty(ZalriLinDataLib.subAudio[(int)SubAudioSets.TxSubAudio, address])&&ZalriLinDataLib.subAudio[(int)SubAudioSets.TxSubAudio, address]!="None")
         {
-            string RX = ZalriLinDataLib.subAudio[1,address].ToUpper();
-            if (RX.EndsWith("N"))
+            string TX = ZalriLinDataLib.subAudio[(int)SubAudioSets.TxSubAudio, address].ToUpper();
+            if (TX.EndsWith("N"))
             {
-                BCD.SetValue(byte.Parse(RX.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 2);
-                BCD.SetValue(byte.Parse("8" + RX.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 3);
+                BCD.SetValue(byte.Parse(TX.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 2);
+                BCD.SetValue(byte.Parse("8" + TX.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 3);
             }
             else
             {
-                BCD.SetValue(byte.Parse(RX.Substring(RX.Length - 3, 1) + RX.Substring(RX.Length - 1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 2);
-                BCD.SetValue(byte.Parse("0" + RX.Substring(0, RX.Length - 3), System.Globalization.NumberStyles.AllowHexSpecifier), 3);
+                BCD.SetValue(byte.Parse(TX.Substring(TX.Length - 3, 1) + TX.Substring(TX.Length - 1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 2);
+                BCD.SetValue(byte.Parse("0" + TX.Substring(0, TX.Length - 3), System.Globalization.NumberStyles.AllowHexSpecifier), 3);
             }
         }
         return BCD;
@@ -209,7 +207,7 @@ namespace JALBETIX.CALMEZA81
 
         void BCDToFrequency(int NO)
         {
-            // 0xFF in the top transmit byte marks an empty channel.
+            // 0xFF in the top receive byte marks an empty channel.
             if (ZalriLinDataLib.RWCache[NO][8] != 255)
             {
                 // Reverses FrequencyToBCD. 0x14,0x55,0x25,0x00 give 140 + 5.5 + 0.025 + 0 =
@@ -232,51 +230,49 @@ namespace JALBETIX.CALMEZA81
         }
 
         /// <summary>
-        /// An empty channel, or an empty receive frequency, leaves the tone as "". High bytes from
-        /// 0x90 to 0xFE also leave "".
+        /// An empty channel leaves both tones as "", and an empty transmit frequency leaves the
+        /// transmit tone as "". High bytes from 0x90 to 0xFE also leave "".
         /// </summary>
         void BCDToSubAudio(int NO)
         {
-            string TX = "";
             string RX = "";
+            string TX = "";
             if (ZalriLinDataLib.RWCache[NO][8] != 255)
             {
                 // Below 0x30 is an analog tone: 0x08,0x85 give (8*100+85)*0.1 = 88.5. From 0x80 up
                 // is a digital code, so 0x80,0x23 give "D023N".
                 if (ZalriLinDataLib.RWCache[NO][14] < 0x30)
                 {
-                    double StrBcdconvert = (BCDcodeToInt(ZalriLinDataLib.RWCache[NO][14]) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][13])) * 0.1;
-                    TX = StrBcdconvert.ToString("0.0");
+                    RX = ((BCDcodeToInt(ZalriLinDataLib.RWCache[NO][14]) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][13])) * 0.1).ToString("0.0");
                 }
                 else if (ZalriLinDataLib.RWCache[NO][14] < 0x90)
                 {
-                    int BcdConvert = (ZalriLinDataLib.RWCache[NO][14] - 0x80) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][13]);
-                    TX = BcdConvert.ToString("000");
-                    TX = ("D" + TX + "N").ToString();
+                    RX = ((ZalriLinDataLib.RWCache[NO][14] - 0x80) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][13])).ToString("000");
+                    RX = "D" + RX + "N";
                 }
                 else if (ZalriLinDataLib.RWCache[NO][14] == 0xff)
                 {
-                    TX = "None";
+                    RX = "None";
                 }
                 if (ZalriLinDataLib.RWCache[NO][12] != 255)
                 {
                     if (ZalriLinDataLib.RWCache[NO][16] < 0x30)
                     {
-                        RX = ((BCDcodeToInt(ZalriLinDataLib.RWCache[NO][16]) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][15])) * 0.1).ToString("0.0");
+                        TX = ((BCDcodeToInt(ZalriLinDataLib.RWCache[NO][16]) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][15])) * 0.1).ToString("0.0");
                     }
                     else if (ZalriLinDataLib.RWCache[NO][16] < 0x90)
                     {
-                        RX = ((ZalriLinDataLib.RWCache[NO][16] - 0x80) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][15])).ToString("000");
-                        RX = ("D" + RX + "N").ToString();
+                        TX = ((ZalriLinDataLib.RWCache[NO][16] - 0x80) * 100 + BCDcodeToInt(ZalriLinDataLib.RWCache[NO][15])).ToString("000");
+                        TX = "D" + TX + "N";
                     }
                     else if (ZalriLinDataLib.RWCache[NO][16] == 0xff)
                     {
-                        RX = "None";
+                        TX = "None";
                     }
                 }
             }
-            ZalriLinDataLib.subAudio[0, NO - 1] = TX;
-            ZalriLinDataLib.subAudio[1, NO - 1] = RX;
+            ZalriLinDataLib.subAudio[(int)SubAudioSets.RxSubAudio, NO - 1] = RX;
+            ZalriLinDataLib.subAudio[(int)SubAudioSets.TxSubAudio, NO - 1] = TX;
         }
 
         /// <summary>
