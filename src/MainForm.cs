@@ -19,7 +19,7 @@ namespace JALBETIX.CALMEZA81
         /// asking.
         /// </summary>
         private string filePath = "";                     // “数据编辑”文件的完全路径名
-        private ZalriLinDataProcess bdp = new ZalriLinDataProcess();
+        private ZalriLinDataProcess dataProcess = new ZalriLinDataProcess();
                                                           // 数据格式转化类
 
         // 消息声明
@@ -129,7 +129,7 @@ namespace JALBETIX.CALMEZA81
         private void InitMainForm()
         {
             // 初始化中英文。
-            ChineseMenuItem.Checked = Properties.Settings.Default.Lang == "zh-CN" ? true : false;
+            ChineseMenuItem.Checked = Properties.Settings.Default.Lang == "zh-CN";
             EnglishMenuItem.Checked = !ChineseMenuItem.Checked;
             // 扫描并确定有效串口文件名。
             GetSerialPort();
@@ -141,7 +141,7 @@ namespace JALBETIX.CALMEZA81
             MainStatusStrp.Visible = StatusMenuItem.Checked;
 
             //初始化状态栏上显示的系统时钟计时器
-            ClockStatusLabel.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); ;
+            ClockStatusLabel.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             // One tick per second matches the seconds shown in the clock format.
             MainTimer.Interval = 1000;
             MainTimer.Start();
@@ -232,7 +232,7 @@ namespace JALBETIX.CALMEZA81
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message.ToString());
+                MessageBox.Show(this, ex.Message);
             }
 
             ModelsStatusLabel.Text = ZalriLinDataLib.model;
@@ -304,7 +304,7 @@ namespace JALBETIX.CALMEZA81
                     {
                         // Records are decoded only after every checksum has passed, and before the
                         // trailer is parsed.
-                        bdp.ReadCoding();
+                        dataProcess.ReadCoding();
                         try
                         {
                             // One loop fills both fields: i 0 to 5 reads model bytes, and i 0 to
@@ -358,7 +358,7 @@ namespace JALBETIX.CALMEZA81
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, ex.Message.ToString());
+                    MessageBox.Show(this, ex.Message);
                 }
             }
         }
@@ -379,7 +379,7 @@ namespace JALBETIX.CALMEZA81
             ChannelMenuItem_Click(null, null);  // 执行信道编辑界面的信息更新操作。
             // Child forms are closed and the channel form reopened first, so the encoding runs on
             // the state left after those forms close.
-            bdp.WriteCoding();  // 信道编辑信息数据编码。
+            dataProcess.WriteCoding();  // 信道编辑信息数据编码。
             // This mirrors the layout OpenFile reads. The model is cut to 6 characters and the
             // band to 11, and unused positions are filled with 0xFF.
             for (int i = 0; i < 11; i++)
@@ -454,7 +454,7 @@ namespace JALBETIX.CALMEZA81
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message.ToString());
+                MessageBox.Show(this, ex.Message);
             }
         }
         #endregion

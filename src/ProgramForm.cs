@@ -1,18 +1,17 @@
 using System;
 using System.Windows.Forms;
-using JALBETIX.CALMEZA81.Properties; 
 
 namespace JALBETIX.CALMEZA81
 {
     public partial class ProgramForm : Form
     {
-        ZalriLinSerialPort bfSerialPort = new ZalriLinSerialPort();//创建一个串口对象
-        ZalriLinDataProcess bdp = new ZalriLinDataProcess();//创建一个数据处理对象
+        ZalriLinSerialPort serialPort = new ZalriLinSerialPort();//创建一个串口对象
+        ZalriLinDataProcess dataProcess = new ZalriLinDataProcess();//创建一个数据处理对象
         private bool IsRead;
         private bool IsProgram;
         private string strOpenPortFailedMsg;
         private string strNoResponseMsg;
-        private string strModelVdtionFailedMsg;
+        private string strModelValidationFailedMsg;
         private string strModelWrongMsg;
         private string strBandWrongMsg;
         private string strPasswordWrongMsg;
@@ -48,7 +47,7 @@ namespace JALBETIX.CALMEZA81
             this.CancelBtn.Text = ZalriLinUITextLib.uiTextArry[11][4];
             strOpenPortFailedMsg = ZalriLinUITextLib.uiTextArry[12][6];
             strNoResponseMsg = ZalriLinUITextLib.uiTextArry[12][7];
-            strModelVdtionFailedMsg = ZalriLinUITextLib.uiTextArry[12][8];
+            strModelValidationFailedMsg = ZalriLinUITextLib.uiTextArry[12][8];
             strModelWrongMsg = ZalriLinUITextLib.uiTextArry[12][9];
             strBandWrongMsg = ZalriLinUITextLib.uiTextArry[12][10];
             strPasswordWrongMsg = ZalriLinUITextLib.uiTextArry[12][11];
@@ -93,10 +92,10 @@ namespace JALBETIX.CALMEZA81
         private void ReadData(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
             //启动编程成功则进入进度条读程序，否则结束背景线程，且显示编程启动失败的提示框提示用户
-            if (bfSerialPort.StarProgram()==true)
+            if (serialPort.StartProgram()==true)
             {
                 //写入读模式号，成功则进入后续过程，否则中断编程且提示用户
-                byte modelResult=bfSerialPort.ReadModel(ZalriLinDataLib.model,ZalriLinDataLib.band);
+                byte modelResult=serialPort.ReadModel(ZalriLinDataLib.model,ZalriLinDataLib.band);
                 // ReadModel returns 1 for a model mismatch and 2 for a band mismatch. Both return
                 // early, and any value other than 0 ends up reporting a validation failure.
                 if(modelResult==1)//模式号不符
@@ -113,22 +112,22 @@ namespace JALBETIX.CALMEZA81
                 if (modelResult == 0)
                 {
                     //写入密码，成功则进入后续过程，否则中断编程且提示用户
-                    if (bfSerialPort.CheckPassword(ZalriLinDataLib.password) == true)
+                    if (serialPort.CheckPassword(ZalriLinDataLib.password) == true)
                     {
                         // All 100 channels must read in order; the first failed channel stops the
                         // run and leaves programming mode without EndProgram.
                         for (int i = 0; i < 100; i++)
                         {
                             ZalriLinDataLib.RWCache[i] = new byte[22];
-                            if (bfSerialPort.ReadFrequency(ZalriLinDataLib.RWCache[i], i) == true)
+                            if (serialPort.ReadFrequency(ZalriLinDataLib.RWCache[i], i) == true)
                             {
                                 worker.ReportProgress(i); //更新进度条的值
                                 //读完结束编程
                                 if (i == 99)
                                 {
-                                    bfSerialPort.EndProgram();
+                                    serialPort.EndProgram();
                                     worker.ReportProgress(100);//退出编程模式后将进度条的值至为100                                  
-                                    bdp.ReadCoding();//解码RWCache的数据至ZalriLinDataLib对应的成员属性中                                                              
+                                    dataProcess.ReadCoding();//解码RWCache的数据至ZalriLinDataLib对应的成员属性中                                                              
                                 }
                             }
                             else
@@ -145,7 +144,7 @@ namespace JALBETIX.CALMEZA81
                 }
                 else
                 {
-                    strMessage=strModelVdtionFailedMsg;
+                    strMessage=strModelValidationFailedMsg;
                 }
             }
             else
@@ -159,12 +158,12 @@ namespace JALBETIX.CALMEZA81
         private void WriteData(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
             //编码ZalriLinDataLib对应的成员属性至RWCache中（写入数据在编程前编码完成）
-            bdp.WriteCoding();
+            dataProcess.WriteCoding();
             //启动编程成功则进入进度条读程序，否则结束背景编程线程，且显示编程启动失败的提示框提示用户
-            if (bfSerialPort.StarProgram() == true)
+            if (serialPort.StartProgram() == true)
             {
                 //写入读模式号，成功则进入后续过程，否则中断编程且提示用户
-                byte modelResult = bfSerialPort.ReadModel(ZalriLinDataLib.model,ZalriLinDataLib.band);
+                byte modelResult = serialPort.ReadModel(ZalriLinDataLib.model,ZalriLinDataLib.band);
                 if (modelResult == 1)//模式号不符
                 {
                     strMessage=strModelWrongMsg;
@@ -178,17 +177,17 @@ namespace JALBETIX.CALMEZA81
                 if (modelResult == 0)
                 {
                     //写入密码，成功则进入后续过程，否则中断编程且提示用户
-                    if (bfSerialPort.CheckPassword(ZalriLinDataLib.password) == true)
+                    if (serialPort.CheckPassword(ZalriLinDataLib.password) == true)
                     {
                         for (int i = 0; i < 100; i++)//总共100个频道
                         {
-                            if (bfSerialPort.WriteFrequency(ZalriLinDataLib.RWCache[i]) == true)
+                            if (serialPort.WriteFrequency(ZalriLinDataLib.RWCache[i]) == true)
                             {
                                 worker.ReportProgress(i);//更新进度条的值
                                 //读完结束编程
                                 if (i == 99)
                                 {
-                                    bfSerialPort.EndProgram();
+                                    serialPort.EndProgram();
                                     worker.ReportProgress(100);//退出编程模式后将进度条的值至为100
                                 }
                             }
@@ -208,7 +207,7 @@ namespace JALBETIX.CALMEZA81
                 }
                 else
                 {
-                    strMessage=strModelVdtionFailedMsg;
+                    strMessage=strModelValidationFailedMsg;
                     return;
                 }
             }
@@ -226,8 +225,8 @@ namespace JALBETIX.CALMEZA81
             System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
             // The link is fixed at 4800 baud, 8N1, with 1000 ms timeouts; the port name is taken
             // from the shared data.
-            bfSerialPort.SetPort(ZalriLinDataLib.portName, 4800, 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One, 1000, 1000);
-            if (bfSerialPort.OpenPort() == true)
+            serialPort.SetPort(ZalriLinDataLib.portName, 4800, 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One, 1000, 1000);
+            if (serialPort.OpenPort() == true)
             {
                 if(IsRead==true)
                     ReadData(worker,e);

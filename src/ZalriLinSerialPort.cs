@@ -7,28 +7,28 @@ namespace JALBETIX.CALMEZA81 {
     /// </summary>
     class ZalriLinSerialPort {
         // 串口对象
-        private SerialPort bfsport = new SerialPort();
+        private SerialPort serialPort = new SerialPort();
 
         // 设置串口参数
         public bool SetPort(string port, int baudrate, int databits, Parity parity, StopBits stopbits, int readtimeout, int writetimeout) {
             try {
-                bfsport.PortName = port; //端口名,com口名
-                bfsport.BaudRate = baudrate; //设置波特率
-                bfsport.DataBits = databits; //设置数据位
-                bfsport.Parity = parity; //校验位
-                bfsport.StopBits = stopbits; //停止位
-                bfsport.ReadTimeout = readtimeout; //读超时
-                bfsport.WriteTimeout = writetimeout; //写超时
+                serialPort.PortName = port; //端口名,com口名
+                serialPort.BaudRate = baudrate; //设置波特率
+                serialPort.DataBits = databits; //设置数据位
+                serialPort.Parity = parity; //校验位
+                serialPort.StopBits = stopbits; //停止位
+                serialPort.ReadTimeout = readtimeout; //读超时
+                serialPort.WriteTimeout = writetimeout; //写超时
                 return true;
             } catch {
-                bfsport.Close();
+                serialPort.Close();
                 return false;
             }
         }
         // 打开串口
         public bool OpenPort() {
             try {
-                bfsport.Open();
+                serialPort.Open();
                 return true;
             } catch {
                 return false;
@@ -37,21 +37,21 @@ namespace JALBETIX.CALMEZA81 {
         // 关闭串口
         private bool ClosePort() {
             try {
-                bfsport.Close();
+                serialPort.Close();
                 return true;
             } catch {
                 return false;
             }
         }
         // 编程开始
-        public bool StarProgram() {
+        public bool StartProgram() {
             // The two lead-in bytes go out once; only the "PROGRAM" string and its 0x06 reply are
             // tried up to three times.
-            bfsport.Write(new Byte[] { 0x55, 0x5A }, 0, 2);
+            serialPort.Write(new Byte[] { 0x55, 0x5A }, 0, 2);
             for (int i = 0; i < 3; i++) {
                 try {
-                    bfsport.Write("PROGRAM");
-                    if (bfsport.ReadByte() == 0x06) { return true; } else { continue; }
+                    serialPort.Write("PROGRAM");
+                    if (serialPort.ReadByte() == 0x06) { return true; } else { continue; }
                 } catch { continue; }
             }
             // After three failed tries the port is closed, so the caller has to open it again
@@ -61,7 +61,7 @@ namespace JALBETIX.CALMEZA81 {
         }
         // 读取机型信息
         public byte ReadModel(string softmodel, string softseg) {
-            byte MATCH = 0, UNKNOW = 1, SEGMATCH = 2, READERR = 3;
+            byte MATCH = 0, UNKNOWN = 1, SEGMISMATCH = 2, READERR = 3;
             int i;
             int tempCache;
             string modelCache = "";
@@ -70,18 +70,18 @@ namespace JALBETIX.CALMEZA81 {
                 //注：使用BF8100版的程序不仅支持BF8100，也支持BF810，所以特殊处理
                 if (softmodel.Equals("BF8100")) { softmodel = "BF810"; }
                 // Keeps only the text between the first '(' and ')' of the band name. If either
-                // bracket is missing, Substring throws and SEGMATCH is returned.
+                // bracket is missing, Substring throws and SEGMISMATCH is returned.
                 softseg = softseg.Substring(softseg.IndexOf('(') + 1, softseg.IndexOf(')') - softseg.IndexOf('(') - 1);
             } catch {
                 ClosePort();
-                return SEGMATCH;
+                return SEGMISMATCH;
             }
             try {
-                bfsport.Write(new Byte[] { 0x02 }, 0, 1);
+                serialPort.Write(new Byte[] { 0x02 }, 0, 1);
                 // The radio replies with 8 bytes: bytes 0-5 are the model and bytes 6-7 the band,
                 // with 0xFF bytes skipped.
                 for (i = 0; i < 8; i++) {
-                    tempCache = bfsport.ReadByte();
+                    tempCache = serialPort.ReadByte();
                     if ((i < 6) && (tempCache != 0xff)) { modelCache += (char)tempCache; }
                     if ((i > 5) && (tempCache != 0xff)) { segCache += (char)tempCache; }
                 }
@@ -95,11 +95,11 @@ namespace JALBETIX.CALMEZA81 {
                         return MATCH;
                     } else {
                         ClosePort();
-                        return SEGMATCH;
+                        return SEGMISMATCH;
                     }
                 } else {
                     ClosePort();
-                    return UNKNOW;
+                    return UNKNOWN;
                 }
             } catch {
                 ClosePort();
@@ -109,8 +109,8 @@ namespace JALBETIX.CALMEZA81 {
         // 发送密码
         public bool CheckPassword(string password) {
             try {
-                bfsport.Write(password);
-                if (bfsport.ReadByte() == 0x06) { return true; } else { ClosePort(); return false; }
+                serialPort.Write(password);
+                if (serialPort.ReadByte() == 0x06) { return true; } else { ClosePort(); return false; }
             } catch {
                 ClosePort();
                 return false;
@@ -121,8 +121,8 @@ namespace JALBETIX.CALMEZA81 {
             try {
                 int FrameLength = dataframe.Length;
                 if (dataframe[FrameLength - 1] == CheckData(dataframe)) {
-                    bfsport.Write(dataframe, 0, FrameLength);
-                    if (bfsport.ReadByte() == 0x06) { return true; } else { ClosePort(); return false; }
+                    serialPort.Write(dataframe, 0, FrameLength);
+                    if (serialPort.ReadByte() == 0x06) { return true; } else { ClosePort(); return false; }
                 } else {
                     ClosePort();
                     return false;
@@ -145,22 +145,22 @@ namespace JALBETIX.CALMEZA81 {
                 // The length byte leaves out the 6 bytes of frame that are not data. For a 22-byte
                 // frame it asks for 16 bytes.
                 requestframe.SetValue((Byte)(FrameLength - 6), 3);
-                bfsport.Write(requestframe, 0, 4);
+                serialPort.Write(requestframe, 0, 4);
                 // Busy-waits for every byte except byte 0, which the reply leaves untouched. The
                 // loop gives up after 200000 polls, not after a fixed time.
-                while (bfsport.BytesToRead < (FrameLength - 1)) {
+                while (serialPort.BytesToRead < (FrameLength - 1)) {
                     i++;
                     if (i > 200000) {
-                        bfsport.Write(requestframe, 0, 4);
+                        serialPort.Write(requestframe, 0, 4);
                         ClosePort();
                         return false;
                     }
                 }
                 // Data fills the frame from index 1, so byte 0 keeps whatever the caller put
                 // there.
-                bfsport.Read(dataframe, 1, FrameLength - 1);
-                bfsport.Write(new Byte[] { 0x06 }, 0, 1);
-                if ((bfsport.ReadByte() != 0x06) || (dataframe[FrameLength - 1] != CheckData(dataframe))) { ClosePort(); return false; }                
+                serialPort.Read(dataframe, 1, FrameLength - 1);
+                serialPort.Write(new Byte[] { 0x06 }, 0, 1);
+                if ((serialPort.ReadByte() != 0x06) || (dataframe[FrameLength - 1] != CheckData(dataframe))) { ClosePort(); return false; }                
                 return true;
             } catch {
                 ClosePort();
@@ -170,7 +170,7 @@ namespace JALBETIX.CALMEZA81 {
         // 编程结束
         public bool EndProgram() {
             try {
-                bfsport.Write(new Byte[] { 0x06, 0x45 }, 0, 2);
+                serialPort.Write(new Byte[] { 0x06, 0x45 }, 0, 2);
                 ClosePort();
                 return true;
             } catch {
