@@ -23,7 +23,7 @@ namespace JALBETIX.CALMEZA81
             InitUItxt();
             // InitUItxt must run first, because it builds subAudioParameters and the texts these
             // lists are filled from.
-            InitDorDownItem();
+            InitDropDownItem();
             GetAllData();
             // Reloads the whole table whenever the shared data is reloaded.
             ZalriLinDataLib.DataLoad += new ZalriLinDataLib.AllUpdateNotification(GetAllData);
@@ -77,7 +77,7 @@ namespace JALBETIX.CALMEZA81
             }
         }
 
-        private void InitDorDownItem()
+        private void InitDropDownItem()
         {
             DecodeDgvC.Items.AddRange(subAudioParameters);
             EncodeDgvC.Items.AddRange(subAudioParameters);
@@ -248,14 +248,14 @@ namespace JALBETIX.CALMEZA81
             onRefreshChannelData = false;
         }
 
-        private void ChannelFormLeve()
+        private void ChannelFormLeave()
         {
             this.ActiveControl = CloseBtn;
         }
 
         private void ChannelForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ChannelFormLeve();
+            ChannelFormLeave();
         }
 
         private void CloseBtn_Click(object sender, EventArgs e)
@@ -426,12 +426,12 @@ namespace JALBETIX.CALMEZA81
         /// Returns the cell's frequency as clamped, stepped text with five decimals, or "" for an
         /// empty channel.
         /// </summary>
-        private string CheckFrequency(int rowx, int cloumnx)
+        private string CheckFrequency(int rowIndex, int columnIndex)
         {
             decimal vFrequency = 0;
             try
             {
-                vFrequency = Convert.ToDecimal(ChannelDgv.Rows[rowx].Cells[cloumnx].Value.ToString());
+                vFrequency = Convert.ToDecimal(ChannelDgv.Rows[rowIndex].Cells[columnIndex].Value.ToString());
             }
             catch
             {
