@@ -133,10 +133,10 @@ namespace JALBETIX.CALMEZA81
             protected override bool ProcessKeyEventArgs(ref Message m)
             {
                 int WParam = m.WParam.ToInt32();
-                // 48-57 are the digits and 35-40 are the End, Home and arrow key codes; any other
+                // Digits, the point, the End, Home and arrow keys and Backspace pass on; any other
                 // key returns true and is treated as handled, so it is dropped.
-                if ((WParam > 47 && WParam < 58) || WParam == '.'
-                    || (WParam > 34 && WParam < 41) || WParam == (int)Keys.Back)
+                if ((WParam >= (int)Keys.D0 && WParam <= (int)Keys.D9) || WParam == '.'
+                    || (WParam >= (int)Keys.End && WParam <= (int)Keys.Down) || WParam == (int)Keys.Back)
                     return base.ProcessKeyEventArgs(ref m);
                 return true;
             }
@@ -158,7 +158,8 @@ namespace JALBETIX.CALMEZA81
                 {
                     return WParam < (int)Keys.A || WParam > (int)Keys.F || base.ProcessKeyEventArgs(ref m);
                 }
-                else if ((WParam > 47 && WParam < 58) || WParam == (int)Keys.Back || (WParam > 34 && WParam < 41)
+                else if ((WParam >= (int)Keys.D0 && WParam <= (int)Keys.D9) || WParam == (int)Keys.Back
+                         || (WParam >= (int)Keys.End && WParam <= (int)Keys.Down)
                          || (WParam >= 'a' && WParam <= 'f')
                          || (WParam >= (int)Keys.A && WParam <= (int)Keys.F))
                 {
@@ -213,8 +214,8 @@ namespace JALBETIX.CALMEZA81
                         return base.ProcessKeyEventArgs(ref m);
                     return true;
                 }
-                else if ((WParam > 47 && WParam < 58) || WParam == '*' || WParam == (int)Keys.Back
-                         || (WParam > 34 && WParam < 41) || (WParam >= 'a' && WParam <= 'd')
+                else if ((WParam >= (int)Keys.D0 && WParam <= (int)Keys.D9) || WParam == '*' || WParam == (int)Keys.Back
+                         || (WParam >= (int)Keys.End && WParam <= (int)Keys.Down) || (WParam >= 'a' && WParam <= 'd')
                          || (WParam >= (int)Keys.A && WParam <= (int)Keys.D))
                 {
                     // Lower-case a-d is shifted to upper case, as in the hex box.
