@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using JALBETIX;
-
 namespace JALBETIX.CALMEZA81
 {
     /// <summary>

@@ -7,7 +7,7 @@ namespace JALBETIX.CALMEZA81 {
     class ZalriLinDataLib {
         //频道数据监听
         public delegate void AllUpdateNotification();
-        private static event AllUpdateNotification d;
+        private static event AllUpdateNotification dataLoadHandlers;
         /// <summary>
         /// 频道设置窗体数据加载监听
         /// </summary>
@@ -16,12 +16,12 @@ namespace JALBETIX.CALMEZA81 {
                 // Adding and removing handlers lock on the type, so the shared delegate is not
                 // changed by two threads at once.
                 lock (typeof(ZalriLinDataLib)) {
-                    d += value;
+                    dataLoadHandlers += value;
                 }
             }
             remove {
                 lock (typeof(ZalriLinDataLib)) {
-                    d -= value;
+                    dataLoadHandlers -= value;
                 }
             }
         }
@@ -31,9 +31,9 @@ namespace JALBETIX.CALMEZA81 {
         /// </summary>
         public static void ChannelFormDataLoad() {
             try {
-                // With no handler added, d is null and the call throws. The empty catch swallows
-                // that and any fault raised by a handler.
-                d();
+                // With no handler added, dataLoadHandlers is null and the call throws. The empty
+                // catch swallows that and any fault raised by a handler.
+                dataLoadHandlers();
             } catch { }
         }
 
